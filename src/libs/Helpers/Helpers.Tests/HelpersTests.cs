@@ -22,7 +22,7 @@ namespace DrateVio.Tools.Helpers.Tests
             key.SetValue("Username", "user");
             key.SetValue("Port", "5432");
             Registry.LocalMachine.CreateSubKey(path + "tBoth").SetValue("Port", "1");
-            Registry.CurrentUser.CreateSubKey(path + "tBoth").SetValue("Port", "2");
+            Registry.CurrentUser.CreateSubKey(path + "tBoth").SetValue("Database", "cu");
 
             Model.Connection lm = hOdbc.GetConnectionData("tLm");
             Assert.True(lm.Found);
@@ -30,7 +30,7 @@ namespace DrateVio.Tools.Helpers.Tests
             Assert.Equal("host", lm.Host);
             Assert.Equal("user", lm.Username);
             Assert.Equal(5432, lm.Port);
-            Assert.Equal(2, hOdbc.GetConnectionData("tBoth").Port);
+            Assert.Equal(0, hOdbc.GetConnectionData("tBoth").Port);
             Assert.False(hOdbc.GetConnectionData("tMissing").Found);
         }
     }

@@ -1,4 +1,5 @@
 using System.Configuration;
+using System.Linq;
 
 namespace DrateVio.Tools.Helpers
 {
@@ -15,7 +16,7 @@ namespace DrateVio.Tools.Helpers
 
             if (string.IsNullOrEmpty(connectionName))
             {
-                settings = ConfigurationManager.ConnectionStrings[0];
+                settings = ConfigurationManager.ConnectionStrings.Cast<ConnectionStringSettings>().First(s => s.ElementInformation.IsPresent);
             }
             else
             {

@@ -20,7 +20,7 @@ namespace DrateVio.Tools.Helpers
                 _connection.Database = (string)regKey.GetValue("Database");
                 _connection.Host = (string)regKey.GetValue("Servername");
                 _connection.Username = (string)regKey.GetValue("Username");
-                _connection.Port = int.Parse(regKey.GetValue("Port").ToString());
+                _connection.Port = int.Parse(regKey.GetValue("Port", 0).ToString());
                 _connection.Found = true;
             }
 
